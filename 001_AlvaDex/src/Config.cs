@@ -1,0 +1,17 @@
+namespace AlvaDex
+{
+    public class Config
+    {
+        /// <summary>
+        /// Every service URL is built on this base.
+        /// </summary>
+        public const string BASE_URL = "https://www.manuali.example/";
+        public const string X_DEBUG = "XDEBUG_SESSION_START=netbeans-xdebug";
+        /// <summary>
+        /// Never sent as it is; its MD5 hex digest goes in the digest query parameter.
+        /// </summary>
+        public const string DIGEST = "YOUR_API_DIGEST";
+        public const string OPTION = "com_gestionecorsi";
+        public const string EMAIL_AIMS = "iscrizioni@manuali.example";
+    }
+}
