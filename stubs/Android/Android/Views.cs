@@ -1,0 +1,131 @@
+// Part of the Android host stand-in: android.view. A View made in managed code is its own Java
+// object; a bound Java view (a managed peer) forwards size, layout and touch to its Java side.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Java.Interop;
+
+namespace Android.Views
+{
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1,
+        Move = 2,
+        Cancel = 3,
+    }
+
+    public enum MetaState
+    {
+        None = 0,
+    }
+
+    [Register("android/view/MotionEvent")]
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        private readonly float x, y;
+
+        public MotionEventActions Action { get; }
+
+        public long DownTime { get; }
+
+        public long EventTime { get; }
+
+        private MotionEvent(long downTime, long eventTime, MotionEventActions action, float x, float y)
+        {
+            DownTime = downTime;
+            EventTime = eventTime;
+            Action = action;
+            this.x = x;
+            this.y = y;
+        }
+
+        public static MotionEvent Obtain(long downTime, long eventTime, [GeneratedEnum] MotionEventActions action, float x, float y, [GeneratedEnum] MetaState metaState)
+            => new MotionEvent(downTime, eventTime, action, x, y);
+
+        public float GetX() => x;
+
+        public float GetY() => y;
+
+        public float RawX => x;
+
+        public float RawY => y;
+    }
+
+    [Register("android/view/ViewTreeObserver")]
+    public sealed class ViewTreeObserver : Java.Lang.Object
+    {
+        private readonly System.Collections.Generic.List<IOnGlobalLayoutListener> listeners = new System.Collections.Generic.List<IOnGlobalLayoutListener>();
+
+        public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener listener) => listeners.Add(listener);
+
+        public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener listener) => listeners.Remove(listener);
+
+        /// <summary>Tells every listener that a layout pass ran.</summary>
+        public void DispatchOnGlobalLayout()
+        {
+            foreach (var listener in listeners.ToArray()) listener.OnGlobalLayout();
+        }
+
+        [Register("android/view/ViewTreeObserver$OnGlobalLayoutListener", "", "")]
+        public interface IOnGlobalLayoutListener : IJavaObject
+        {
+            [Register("onGlobalLayout", "()V", "")]
+            void OnGlobalLayout();
+        }
+    }
+
+    [Register("android/view/View")]
+    public partial class View : Java.Lang.Object
+    {
+        private int width, height;
+        private ViewTreeObserver viewTreeObserver;
+        private Context context;
+
+        public View(Context context)
+        {
+            this.context = context;
+        }
+
+        public View(Context context, IAttributeSet attrs) : this(context)
+        {
+        }
+
+        protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        /// <summary>The Java-side view of a bound Java view, or null when this view is its own Java object.</summary>
+        protected JavaSide.Android.JavaView JavaSide => Jvm.Get(Handle) as JavaSide.Android.JavaView;
+
+        public Context Context => JavaSide?.getContext() ?? context;
+
+        public int Width => JavaSide?.getWidth() ?? width;
+
+        public int Height => JavaSide?.getHeight() ?? height;
+
+        public bool IsLaidOut => Width > 0 && Height > 0;
+
+        public ViewTreeObserver ViewTreeObserver => JavaSide?.getViewTreeObserver() ?? (viewTreeObserver ?? (viewTreeObserver = new ViewTreeObserver()));
+
+        public void Layout(int left, int top, int right, int bottom)
+        {
+            if (JavaSide != null) { JavaSide.layout(left, top, right, bottom); return; }
+            width = right - left;
+            height = bottom - top;
+            ViewTreeObserver.DispatchOnGlobalLayout();
+        }
+
+        public virtual bool OnTouchEvent(MotionEvent e) => JavaSide?.onTouchEvent(e) ?? false;
+
+        public void Invalidate() => JavaSide?.invalidate();
+    }
+}
+
+namespace Android.Util
+{
+    public interface IAttributeSet : IJavaObject
+    {
+    }
+}
