@@ -161,6 +161,7 @@ namespace Java.Interop
         public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => Call(encodedMember, parameters);
         public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => (bool)Call(encodedMember, parameters);
         public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => (int)Call(encodedMember, parameters);
+        public long InvokeInt64Method(string encodedMember, JniArgumentValue* parameters) => (long)Call(encodedMember, parameters);
         public float InvokeSingleMethod(string encodedMember, JniArgumentValue* parameters) => (float)Call(encodedMember, parameters);
         public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => JniPeerMembers.Reference(Call(encodedMember, parameters));
     }
