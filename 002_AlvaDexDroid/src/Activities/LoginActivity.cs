@@ -11,7 +11,7 @@ using AlvaDex.Servizi;
 
 namespace AlvaDex.Droid.Activities
 {
-    [Activity(Label = "Login", WindowSoftInputMode = SoftInput.StateHidden)]
+    [Activity(Label = "Login", MainLauncher = true, WindowSoftInputMode = SoftInput.StateHidden)]
     public class LoginActivity : BaseActivity
     {
         private EditText Username;
@@ -83,7 +83,7 @@ namespace AlvaDex.Droid.Activities
                 // can't change under it.
                 Username.Enabled = false; Password.Enabled = false;
                 var response = await User_Services.Instance().LoginAsync(username, password);
-                System.Console.WriteLine("LoginActivity response: " + response.message);
+                System.Console.WriteLine("LoginActivity response: " + response?.message);
                 if (response != null)
                 {
                     if (response.result)

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using AlvaDex.Droid.Utilities;
+using AlvaDex.Droid.Utility;
 using AlvaDex.Model;
 
 namespace AlvaDex.Droid.Manager {

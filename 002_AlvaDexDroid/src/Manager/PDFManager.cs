@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Android.Graphics;
-using AlvaDex.Droid.Utilities;
+using AlvaDex.Droid.Utility;
 using AlvaDex.Model;
 using AlvaDex.Servizi;
 using Xfinium.Pdf;

@@ -113,6 +113,10 @@ namespace Android.Graphics
     {
         public int Left, Top, Right, Bottom;
 
+        public Rect()
+        {
+        }
+
         public Rect(int left, int top, int right, int bottom)
         {
             Left = left; Top = top; Right = right; Bottom = bottom;

@@ -75,52 +75,6 @@ namespace Android.Views
             void OnGlobalLayout();
         }
     }
-
-    [Register("android/view/View")]
-    public partial class View : Java.Lang.Object
-    {
-        private int width, height;
-        private ViewTreeObserver viewTreeObserver;
-        private Context context;
-
-        public View(Context context)
-        {
-            this.context = context;
-        }
-
-        public View(Context context, IAttributeSet attrs) : this(context)
-        {
-        }
-
-        protected View(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
-        {
-        }
-
-        /// <summary>The Java-side view of a bound Java view, or null when this view is its own Java object.</summary>
-        protected JavaSide.Android.JavaView JavaSide => Jvm.Get(Handle) as JavaSide.Android.JavaView;
-
-        public Context Context => JavaSide?.getContext() ?? context;
-
-        public int Width => JavaSide?.getWidth() ?? width;
-
-        public int Height => JavaSide?.getHeight() ?? height;
-
-        public bool IsLaidOut => Width > 0 && Height > 0;
-
-        public ViewTreeObserver ViewTreeObserver => JavaSide?.getViewTreeObserver() ?? (viewTreeObserver ?? (viewTreeObserver = new ViewTreeObserver()));
-
-        public void Layout(int left, int top, int right, int bottom)
-        {
-            if (JavaSide != null) { JavaSide.layout(left, top, right, bottom); return; }
-            width = right - left;
-            height = bottom - top;
-            ViewTreeObserver.DispatchOnGlobalLayout();
-        }
-
-        public virtual bool OnTouchEvent(MotionEvent e) => JavaSide?.onTouchEvent(e) ?? false;
-
-        public void Invalidate() => JavaSide?.invalidate();
-    }
 }
 
 namespace Android.Util
