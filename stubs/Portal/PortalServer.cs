@@ -26,6 +26,9 @@ namespace Portal
 
         public WebApplication App { get; private set; }
 
+        /// <summary>How many requests reached the portal.</summary>
+        public int Requests;
+
         /// <summary>The base URL the app's Config.BASE_URL points at, ending with "/".</summary>
         public string BaseUrl { get; private set; }
 
@@ -80,6 +83,7 @@ namespace Portal
 
         private async Task Handle(HttpContext context)
         {
+            Interlocked.Increment(ref Requests);
             var query = context.Request.Query;
             var form = context.Request.HasFormContentType ? await context.Request.ReadFormAsync() : null;
             string Param(string name) => form != null && form.ContainsKey(name) ? (string)form[name] : (string)query[name];

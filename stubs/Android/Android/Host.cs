@@ -47,17 +47,25 @@ namespace Android.Host
         public bool PumpUntilIdle(TimeSpan timeout)
         {
             Thread = Thread.CurrentThread;
+            var previous = Current;
             SetSynchronizationContext(this);
-            var end = DateTime.UtcNow + timeout;
-            while (true)
+            try
             {
-                if (queue.TryTake(out var item, 20))
+                var end = DateTime.UtcNow + timeout;
+                while (true)
                 {
-                    item.Item1(item.Item2);
-                    continue;
+                    if (queue.TryTake(out var item, 20))
+                    {
+                        item.Item1(item.Item2);
+                        continue;
+                    }
+                    if (Volatile.Read(ref outstanding) <= 0 && queue.Count == 0) return true;
+                    if (DateTime.UtcNow > end) return false;
                 }
-                if (Volatile.Read(ref outstanding) <= 0 && queue.Count == 0) return true;
-                if (DateTime.UtcNow > end) return false;
+            }
+            finally
+            {
+                SetSynchronizationContext(previous);
             }
         }
     }
