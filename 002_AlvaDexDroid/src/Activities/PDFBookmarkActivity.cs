@@ -1,6 +1,5 @@
 using Android.App;
 using Android.OS;
-using Android.Support.V7.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
@@ -14,7 +13,7 @@ namespace AlvaDex.Droid.Activities
     /// page, a long press removes the bookmark.
     /// </summary>
     [Activity(Label = "Segnalibri")]
-    public class PDFBookmarkActivity : AppCompatActivity
+    public class PDFBookmarkActivity : BaseActivity
     {
         private PDFBookmarkAdapter adapter;
         private TextView emptyText;
@@ -23,10 +22,7 @@ namespace AlvaDex.Droid.Activities
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_pdf_list);
-            var toolbar = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.listToolbar);
-            SetSupportActionBar(toolbar);
-            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
-            toolbar.Title = Res.Title_Segnalibri;
+            SetToolbar(Res.Title_Segnalibri);
             emptyText = FindViewById<TextView>(Resource.Id.tvEmpty);
 
             adapter = new PDFBookmarkAdapter();
@@ -56,12 +52,6 @@ namespace AlvaDex.Droid.Activities
             adapter.NotifyDataSetChanged();
             emptyText.Text = Res.Message_SegnalibroNonTrovato;
             emptyText.Visibility = adapter.Bookmarks.Count == 0 ? ViewStates.Visible : ViewStates.Gone;
-        }
-
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
         }
     }
 }

@@ -1,7 +1,6 @@
 using System.IO;
 using Android.App;
 using Android.OS;
-using Android.Support.V7.App;
 using Android.Views;
 using Android.Widget;
 using AlvaDex.Droid.Manager;
@@ -13,16 +12,13 @@ namespace AlvaDex.Droid.Activities
     /// Shows one image of the reader's current page, the one numberImage names.
     /// </summary>
     [Activity(Label = "Immagine")]
-    public class PDFImageActivity : AppCompatActivity
+    public class PDFImageActivity : BaseActivity
     {
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_pdf_image);
-            var toolbar = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.listToolbar);
-            SetSupportActionBar(toolbar);
-            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
-            toolbar.Title = Res.ViewTitle_Gallery;
+            SetToolbar(Res.ViewTitle_Gallery);
             LoadImage(Intent.GetIntExtra("numberImage", 0));
         }
 
@@ -41,12 +37,6 @@ namespace AlvaDex.Droid.Activities
                 AndroidFunctions.ShowDialog(this, Res.ErroreTitleMessage, Res.ErroreGenericMesssage, Res.Button_OK, "", (s, e) => Finish(), null);
             else
                 FindViewById<ImageView>(Resource.Id.ivImage).SetImageBitmap(bitmap);
-        }
-
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
         }
     }
 }

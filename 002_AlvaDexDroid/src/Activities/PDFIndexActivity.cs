@@ -1,6 +1,5 @@
 using Android.App;
 using Android.OS;
-using Android.Support.V7.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
@@ -12,16 +11,13 @@ namespace AlvaDex.Droid.Activities
     /// The open manual's chapter index; a tap goes back to the reader at the chapter's page.
     /// </summary>
     [Activity(Label = "Indice")]
-    public class PDFIndexActivity : AppCompatActivity
+    public class PDFIndexActivity : BaseActivity
     {
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_pdf_list);
-            var toolbar = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.listToolbar);
-            SetSupportActionBar(toolbar);
-            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
-            toolbar.Title = Res.Title_Indice;
+            SetToolbar(Res.Title_Indice);
 
             var indice = AndroidConstants.PdfManager.Manuale.IndiceManualeLista;
             var emptyText = FindViewById<TextView>(Resource.Id.tvEmpty);
@@ -42,12 +38,6 @@ namespace AlvaDex.Droid.Activities
             var recyclerView = FindViewById<RecyclerView>(Resource.Id.recyclerList);
             recyclerView.SetLayoutManager(new LinearLayoutManager(this));
             recyclerView.SetAdapter(adapter);
-        }
-
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
         }
     }
 }

@@ -1,6 +1,5 @@
 using Android.App;
 using Android.OS;
-using Android.Support.V7.App;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
@@ -13,16 +12,13 @@ namespace AlvaDex.Droid.Activities
     /// the searched text highlighted.
     /// </summary>
     [Activity(Label = "Cerca")]
-    public class PDFSearchActivity : AppCompatActivity
+    public class PDFSearchActivity : BaseActivity
     {
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_pdf_search);
-            var toolbar = FindViewById<Android.Support.V7.Widget.Toolbar>(Resource.Id.listToolbar);
-            SetSupportActionBar(toolbar);
-            SupportActionBar.SetDisplayHomeAsUpEnabled(true);
-            toolbar.Title = Res.Title_Cerca;
+            SetToolbar(Res.Title_Cerca);
 
             var searchText = FindViewById<EditText>(Resource.Id.etSearch);
             var emptyText = FindViewById<TextView>(Resource.Id.tvEmpty);
@@ -47,12 +43,6 @@ namespace AlvaDex.Droid.Activities
                 PDFActivity.currentPage = adapter.Words[position].Page - 1;
                 Finish();
             };
-        }
-
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
         }
     }
 }
