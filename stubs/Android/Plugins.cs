@@ -33,7 +33,6 @@ namespace Plugin.InAppBilling
     public enum ItemType
     {
         InAppPurchase,
-        Subscription,
     }
 
     public enum PurchaseState
@@ -45,7 +44,6 @@ namespace Plugin.InAppBilling
     public enum PurchaseError
     {
         UserCancelled,
-        BillingUnavailable,
     }
 
     public class InAppBillingPurchase

@@ -134,8 +134,6 @@ namespace Android.App
 
         public override void StartActivity(Intent intent) => Host.Host.Start(intent);
 
-        public void StartActivityForResult(Intent intent, int requestCode) => Host.Host.Start(intent);
-
         public virtual void Finish() => Host.Host.Finish(this);
 
         public void FinishAffinity() => Host.Host.FinishAll();
@@ -145,10 +143,6 @@ namespace Android.App
         }
 
         public void RunOnUiThread(Action action) => Host.Host.Looper.Post(_ => action(), null);
-
-        public void InvalidateOptionsMenu()
-        {
-        }
     }
 
     /// <summary>A dialog with a content layout.</summary>
@@ -197,7 +191,6 @@ namespace Android.App
 
         public virtual void Dismiss() => Host.Host.Dialogs.Remove(this);
 
-        public void Cancel() => Dismiss();
     }
 
     public class ProgressDialog : Dialog
@@ -268,8 +261,6 @@ namespace Java.IO
         {
             Path = path;
         }
-
-        public bool Exists() => System.IO.File.Exists(Path);
     }
 
     public class FileNotFoundException : System.IO.IOException

@@ -55,7 +55,6 @@ namespace Android.Content
     public interface IDialogInterface : IJavaObject
     {
         void Dismiss();
-        void Cancel();
     }
 
     public class DialogClickEventArgs : EventArgs
@@ -94,14 +93,6 @@ namespace Android.Net
         }
 
         public static Uri Parse(string text) => new Uri(text);
-
-        public string Scheme => new System.Uri(text).Scheme;
-
-        public string Host => new System.Uri(text).Host;
-
-        public IList<string> PathSegments => new System.Uri(text).AbsolutePath.Trim('/').Split('/', StringSplitOptions.RemoveEmptyEntries);
-
-        public string LastPathSegment => PathSegments.Count > 0 ? PathSegments[PathSegments.Count - 1] : null;
 
         public override string ToString() => text;
     }

@@ -21,8 +21,6 @@ namespace Android.Graphics
 
         public static Color Argb(int alpha, int red, int green, int blue) => new Color((alpha << 24) | (red << 16) | (green << 8) | blue);
 
-        public static Color Rgb(int red, int green, int blue) => Argb(255, red, green, blue);
-
         public int ToArgb() => argb;
 
         public static implicit operator int(Color color) => color.argb;
@@ -31,7 +29,6 @@ namespace Android.Graphics
         public static Color White => new Color(unchecked((int)0xFFFFFFFF));
         public static Color Transparent => new Color(0);
         public static Color Red => new Color(unchecked((int)0xFFFF0000));
-        public static Color Green => new Color(unchecked((int)0xFF00FF00));
 
         public override string ToString() => "#" + ((uint)argb).ToString("X8");
     }
@@ -71,12 +68,6 @@ namespace Android.Graphics
 
         public void SetPixel(int x, int y, int color) => pixels[y * Width + x] = color;
 
-        public void EraseColor(int color) => Array.Fill(pixels, color);
-
-        public void Recycle()
-        {
-        }
-
         [Register("android/graphics/Bitmap$Config")]
         public sealed class Config : Java.Lang.Object
         {
@@ -88,7 +79,6 @@ namespace Android.Graphics
             }
 
             public static Config Argb8888 { get; } = new Config("ARGB_8888");
-            public static Config Rgb565 { get; } = new Config("RGB_565");
 
             public override string ToString() => name;
         }

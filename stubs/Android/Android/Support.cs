@@ -128,8 +128,6 @@ namespace Android.Support.V4.View
 
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public event EventHandler AdapterChanged;
-
         public PagerAdapter Adapter
         {
             get => adapter;
@@ -140,7 +138,6 @@ namespace Android.Support.V4.View
                 items.Clear();
                 for (int i = 0; i < adapter.Count; i++) items.Add(adapter.InstantiateItem(this, i));
                 currentItem = 0;
-                AdapterChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -312,8 +309,6 @@ namespace Android.Support.V7.Widget
 
         public LayoutManager Layout { get; private set; }
 
-        public bool HasFixedSize { get; set; }
-
         public void SetLayoutManager(LayoutManager layout) => Layout = layout;
 
         public void SetAdapter(Adapter value)
@@ -323,8 +318,6 @@ namespace Android.Support.V7.Widget
             adapter?.Views.Add(this);
             Rebuild();
         }
-
-        public Adapter GetAdapter() => adapter;
 
         /// <summary>Makes and binds a holder for every position, so every row is on screen.</summary>
         internal void Rebuild()
@@ -354,8 +347,6 @@ namespace Android.Support.V7.Widget
             public Android.Views.View ItemView { get; }
 
             public int AdapterPosition { get; internal set; } = -1;
-
-            public int LayoutPosition => AdapterPosition;
         }
 
         public abstract class Adapter : Java.Lang.Object

@@ -1,5 +1,5 @@
-// Part of the Android host stand-in: android.view. A View made in managed code is its own Java
-// object; a bound Java view (a managed peer) forwards size, layout and touch to its Java side.
+// Part of the Android host stand-in: android.view's touch events and ViewTreeObserver, and the
+// attribute set type (the views are in Widgets.cs).
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -47,10 +47,6 @@ namespace Android.Views
         public float GetX() => x;
 
         public float GetY() => y;
-
-        public float RawX => x;
-
-        public float RawY => y;
     }
 
     [Register("android/view/ViewTreeObserver")]

@@ -1,6 +1,8 @@
 // Part of the Android host stand-in: views and widgets. Layouts are inflated from the app's
 // embedded Resources/layout XML by tag name (project views by their full class name); each view
-// keeps its text, error, enabled state, visibility, image and click handlers for the device.
+// keeps its text, error, enabled state, visibility, image and click handlers for the device. A View
+// made in managed code is its own Java object; a bound Java view (a managed peer) forwards size,
+// layout and touch to its Java side.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -382,24 +384,14 @@ namespace Android.Widget
             }
         }
 
-        public string Hint { get; set; }
-
         public string Error { get; set; }
 
         public Typeface Typeface { get; set; }
-
-        public void SetText(string text, BufferType type) => Text = text;
 
         internal override void Inflated(XElement element)
         {
             base.Inflated(element);
             Text = (string)element.Attribute(Host.Host.AndroidNs + "text") ?? "";
-            Hint = (string)element.Attribute(Host.Host.AndroidNs + "hint");
-        }
-
-        public enum BufferType
-        {
-            Normal = 0,
         }
     }
 
@@ -540,8 +532,6 @@ namespace Android.Graphics
         }
 
         public string Name { get; }
-
-        public static Typeface Default { get; } = new Typeface("normal");
 
         public static Typeface DefaultBold { get; } = new Typeface("bold");
     }

@@ -65,8 +65,6 @@ namespace Java.Lang
             return constructor.Invoke(new object[] { handle, transfer });
         }
 
-        public T JavaCast<T>() where T : class => GetObject<T>(Handle, JniHandleOwnership.DoNotTransfer);
-
         public void Dispose()
         {
             Dispose(true);
@@ -120,8 +118,6 @@ namespace Java.Lang
         {
             this.value = value;
         }
-
-        public char CharValue() => value;
 
         public override string ToString() => value.ToString();
     }

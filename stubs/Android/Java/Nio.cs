@@ -16,8 +16,6 @@ namespace Java.Nio
         public static ByteBuffer Wrap(sbyte[] array) => new ByteBuffer(array);
 
         public int Capacity() => array.Length;
-
-        public sbyte Get(int index) => array[index];
     }
 
     [Register("java/nio/IntBuffer")]
@@ -33,8 +31,6 @@ namespace Java.Nio
         public static IntBuffer Wrap(int[] array) => new IntBuffer(array);
 
         public int Capacity() => array.Length;
-
-        public int Get(int index) => array[index];
     }
 }
 
