@@ -284,7 +284,7 @@ namespace Xfinium.Pdf.Content
         {
             var images = new PdfVisualImageCollection();
             foreach (var image in page.Page.GetImages())
-                images.Items.Add(new PdfVisualImage(image, Corners(image.Bounds)));
+                images.Items.Add(new PdfVisualImage(image, Corners(image.BoundingBox)));
             return images;
         }
 
@@ -301,7 +301,7 @@ namespace Xfinium.Pdf.Content
                 var result = new PdfTextSearchResult();
                 foreach (var line in letters.Skip(at).Take(text.Length).GroupBy(l => Math.Round(l.StartBaseLine.Y)))
                 {
-                    var boxes = line.Select(l => l.GlyphRectangle).ToList();
+                    var boxes = line.Select(l => l.BoundingBox).ToList();
                     var box = new PdfRectangle(boxes.Min(b => b.Left), boxes.Min(b => b.Bottom), boxes.Max(b => b.Right), boxes.Max(b => b.Top));
                     result.TextFragments.Items.Add(new PdfTextFragment { FragmentCorners = Corners(box) });
                 }
