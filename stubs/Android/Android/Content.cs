@@ -162,7 +162,7 @@ namespace Android.Content.Res
 
         private readonly global::System.Collections.Generic.Dictionary<int, int> colors = new global::System.Collections.Generic.Dictionary<int, int>();
 
-        public Android.Util.DisplayMetrics DisplayMetrics => new Android.Util.DisplayMetrics { WidthPixels = Host.Host.ScreenWidth, HeightPixels = Host.Host.ScreenHeight, Density = 3 };
+        public Android.Util.DisplayMetrics DisplayMetrics => new Android.Util.DisplayMetrics { WidthPixels = Host.Host.ScreenWidth, HeightPixels = Host.Host.ScreenHeight };
 
         /// <summary>Defines a colour resource.</summary>
         public void PutColor(int id, Graphics.Color color) => colors[id] = color;
@@ -184,6 +184,5 @@ namespace Android.Util
     {
         public int WidthPixels { get; set; }
         public int HeightPixels { get; set; }
-        public float Density { get; set; }
     }
 }

@@ -88,15 +88,7 @@ namespace Android.Graphics
     {
         public Color Color { get; set; } = Color.Black;
 
-        public float StrokeWidth { get; set; }
-
         public bool AntiAlias { get; set; }
-
-        public int Alpha
-        {
-            get => Color.A;
-            set => Color = Color.Argb(value, Color.R, Color.G, Color.B);
-        }
     }
 
     public class Rect : Java.Lang.Object

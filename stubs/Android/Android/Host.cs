@@ -91,9 +91,6 @@ namespace Android.Host
 
         public static int ScreenHeight { get; set; } = 1920;
 
-        /// <summary>Set when the store stand-in is to answer paid; only a test sets it.</summary>
-        public static Func<string, string> StorePurchase { get; set; }
-
         public static void Reset()
         {
             BackStack.Clear();

@@ -84,8 +84,6 @@ namespace Android.Runtime
 
         public static IntPtr ToLocalJniHandle(Java.Lang.Object value) => value == null ? IntPtr.Zero : value.Handle;
 
-        public static IntPtr ToLocalJniHandle(IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
-
         public static void DeleteLocalRef(IntPtr handle)
         {
         }

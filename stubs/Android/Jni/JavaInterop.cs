@@ -62,11 +62,8 @@ namespace Java.Interop
     {
         public JniObjectReference PeerReference { get; }
 
-        public string Name { get; }
-
         public JniType(string name)
         {
-            Name = name;
             PeerReference = new JniObjectReference(Jvm.ClassRef(name));
         }
     }
