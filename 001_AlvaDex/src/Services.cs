@@ -169,13 +169,13 @@ namespace AlvaDex
 
         /// <summary>
         /// Parameters go in the query string without URL-encoding, so values holding &amp; or =
-        /// would split. This client is never disposed.
+        /// would split.
         /// </summary>
         protected async Task<byte[]> ExecuteGetAsyncWithPercentage(string methodName, IEnumerable<KeyValuePair<string, string>> parameter = null)
         {
             try
             {
-                HttpClient client = new HttpClient();
+                using HttpClient client = new HttpClient();
                 client.Timeout = TIMEOUT;
                 client.DefaultRequestHeaders.Authorization = AddAuthenticationHeaderValue();
                 string url = GetUrl(methodName);
@@ -217,9 +217,9 @@ namespace AlvaDex
                                 totalRead += read;
                                 // Progress goes to a shared field on the singleton, so two
                                 // downloads at once would overwrite each other. With no length,
-                                // totalRead*100 is used and capped below, so the bar sits at 100
+                                // totalRead*100 is used, capped before the cast, so the bar sits at 100
                                 // after the first chunk. Example: 51200 of 204800 bytes gives 25.
-                                Manuali_Services.Instance().percentuale_avanzamento_download = (int)((totalbytes == 0 ? totalRead : (decimal)totalRead / totalbytes) * 100);
+                                Manuali_Services.Instance().percentuale_avanzamento_download = (int)Math.Min((totalbytes == 0 ? totalRead : (decimal)totalRead / totalbytes) * 100, 100);
                                 if (Manuali_Services.Instance().percentuale_avanzamento_download > 100)
                                 {
                                     Manuali_Services.Instance().percentuale_avanzamento_download = 100;

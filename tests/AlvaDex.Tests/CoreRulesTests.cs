@@ -82,6 +82,14 @@ namespace AlvaDex.Tests
         }
 
         [Fact]
+        public void Manuale_Json_RoundTripKeepsTheImageUrl()
+        {
+            var manuale = new Manuale { Immagine = "images/motore_diesel.png" };
+
+            Assert.Equal(manuale.Immagine, Manuale.FromJson(manuale.ToJson()).Immagine);
+        }
+
+        [Fact]
         public void Base64_RoundTripsUtf8()
         {
             Assert.Equal("Y2FmZsOo", Funzioni.Base64Encode("caffè"));

@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Net.Http;
 using System.Threading.Tasks;
 using AlvaDex.Servizi;
@@ -84,6 +86,40 @@ namespace AlvaDex.Tests
             }
             Assert.Null(await Manuali_Services.Instance().DownloadManualeAsync(3));
             Assert.Equal(0, Manuali_Services.Instance().percentuale_avanzamento_download);
+        }
+
+        [Fact]
+        public async Task Download_WithoutContentLength_GivesEveryByteOfAManualOver21MB()
+        {
+            var listener = new HttpListener();
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            var url = "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/";
+            server.Stop();
+            listener.Prefixes.Add(url);
+            listener.Start();
+            var serving = Task.Run(async () =>
+            {
+                var context = await listener.GetContextAsync();
+                context.Response.SendChunked = true;
+                for (int i = 0; i < 22; i++)
+                    await context.Response.OutputStream.WriteAsync(new byte[1 << 20]);
+                context.Response.Close();
+            });
+            Config.BASE_URL = url;
+            try
+            {
+                var bytes = await Manuali_Services.Instance().DownloadManualeAsync(1);
+
+                Assert.Equal(22 << 20, bytes?.Length);
+                Assert.Equal(100, Manuali_Services.Instance().percentuale_avanzamento_download);
+            }
+            finally
+            {
+                Config.BASE_URL = portal.Server.BaseUrl;
+                await serving;
+                listener.Stop();
+            }
         }
 
         [Fact]

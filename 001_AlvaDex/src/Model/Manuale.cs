@@ -15,6 +15,7 @@ namespace AlvaDex.Model
         private string _tags;
         private string _codiceApple;
         private string _codiceAndroid;
+        [JsonProperty("Immagine")]
         private string _immagine;
         private string _note;
         private string _descrizione;
@@ -75,6 +76,7 @@ namespace AlvaDex.Model
             set { _codiceAndroid = value; }
         }
 
+        [JsonIgnore]
         public string Immagine
         {
             // The stored value is a relative path; the getter prepends the portal base URL, so
@@ -187,7 +189,7 @@ namespace AlvaDex.Model
             try
             {
                 // Serialization goes through the getters, so the JSON holds the derived values
-                // (full image URL, name without ".pdf", "0" for Gratuito), not the raw fields.
+                // (name without ".pdf", "0" for Gratuito); the image keeps its relative path.
                 return JsonConvert.SerializeObject(this);
             }
             catch (Exception e)
