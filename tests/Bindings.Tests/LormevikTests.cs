@@ -78,6 +78,7 @@ namespace Bindings.Tests
             Assert.True(block.Crosses(150, 0, 160, 60));
             Assert.False(block.Crosses(0, 0, 100, 50));
             Assert.Equal(3, Block.Buffer(new[] { 1, 2, 3 }).Capacity());
+            GLBlock.DrawQuadFixed(null, 0, 0, 100, 0, 100, 100, 0, 100, 0, 0, 256, 256, 1, 0, 0, 0);
         }
     }
 }

@@ -286,10 +286,10 @@ namespace Com.Lormevik.View
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.lormevik.view']/class[@name='GLBlock']/method[@name='drawQuadFixed' and count(parameter)=17 and parameter[1][@type='javax.microedition.khronos.opengles.GL10'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int'] and parameter[5][@type='int'] and parameter[6][@type='int'] and parameter[7][@type='int'] and parameter[8][@type='int'] and parameter[9][@type='int'] and parameter[10][@type='int'] and parameter[11][@type='int'] and parameter[12][@type='int'] and parameter[13][@type='int'] and parameter[14][@type='float'] and parameter[15][@type='int'] and parameter[16][@type='int'] and parameter[17][@type='int']]"
-        [Register("drawQuadFixed", "(Ljavax/microedition/khronos/opengles/GL10;IIIIIIIIIIIIIIII)V", "")]
-        public static unsafe void DrawQuadFixed(global::Javax.Microedition.Khronos.Opengles.IGL10 p0, int p1, int p2, int p3, int p4, int p5, int p6, int p7, int p8, int p9, int p10, int p11, int p12, int p13, int p14, int p15, int p16)
+        [Register("drawQuadFixed", "(Ljavax/microedition/khronos/opengles/GL10;IIIIIIIIIIIIFIII)V", "")]
+        public static unsafe void DrawQuadFixed(global::Javax.Microedition.Khronos.Opengles.IGL10 p0, int p1, int p2, int p3, int p4, int p5, int p6, int p7, int p8, int p9, int p10, int p11, int p12, float p13, int p14, int p15, int p16)
         {
-            const string __id = "drawQuadFixed.(Ljavax/microedition/khronos/opengles/GL10;IIIIIIIIIIIIIIII)V";
+            const string __id = "drawQuadFixed.(Ljavax/microedition/khronos/opengles/GL10;IIIIIIIIIIIIFIII)V";
             // There is one slot per Java parameter, 17 in all, with the GL10 first and then p1 to
             // p16 in order.
             JniArgumentValue* __jnienv = stackalloc JniArgumentValue[17];

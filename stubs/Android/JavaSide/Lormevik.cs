@@ -192,6 +192,6 @@ namespace JavaSide.Lormevik
         public static Java.Nio.ByteBuffer create_buf(sbyte[] data) => Java.Nio.ByteBuffer.Wrap(data);
         public static Java.Nio.IntBuffer create_buf(int[] data) => Java.Nio.IntBuffer.Wrap(data);
         public static void drawQuadColor(object gl, int a, int b, int c, int d, int e, int f, int g, int h, int i, float r, float gr, float bl) { }
-        public static void drawQuadFixed(object gl, int a, int b, int c, int d, int e, int f, int g, int h, int i, int j, int k, int l, int m, int n, int o, int p) { }
+        public static void drawQuadFixed(object gl, int a, int b, int c, int d, int e, int f, int g, int h, int i, int j, int k, int l, float m, int n, int o, int p) { }
     }
 }
