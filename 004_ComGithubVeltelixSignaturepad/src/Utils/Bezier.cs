@@ -204,6 +204,10 @@ namespace Com.Github.Veltelix.Signaturepad.Utils {
 				// over through TransferLocalRef.
 				return global::Java.Lang.Object.GetObject<global::Com.Github.Veltelix.Signaturepad.Utils.Bezier> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
+				global::System.GC.KeepAlive (p2);
+				global::System.GC.KeepAlive (p3);
 			}
 		}
 

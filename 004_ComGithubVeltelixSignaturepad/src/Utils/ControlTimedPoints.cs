@@ -121,6 +121,8 @@ namespace Com.Github.Veltelix.Signaturepad.Utils {
 				// owns.
 				return global::Java.Lang.Object.GetObject<global::Com.Github.Veltelix.Signaturepad.Utils.ControlTimedPoints> (_members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args).Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
+				global::System.GC.KeepAlive (p0);
+				global::System.GC.KeepAlive (p1);
 			}
 		}
 
