@@ -1,7 +1,9 @@
 // Part of the Android host stand-in: the plug-ins the app uses. Plugin.CurrentActivity, Glide (sets
-// the placeholder, then tries the URL; where loading fails the placeholder stays), and the
+// the placeholder, then tries the URL; where loading fails the placeholder stays), the
 // billing plug-ins: the store answers unpaid; only a test's own call to
-// CrossInAppBilling.AnswerPaidForTest makes it answer paid.
+// CrossInAppBilling.AnswerPaidForTest makes it answer paid, and Xamarin.Essentials' SecureStorage
+// (values sealed with AES-GCM under a device key, which a phone keeps in its Android Keystore and
+// this stand-in in a file of the device's data folder).
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -171,6 +173,71 @@ namespace Com.Bumptech.Glide
             catch (Exception)
             {
             }
+        }
+    }
+}
+
+namespace Xamarin.Essentials
+{
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Security.Cryptography;
+    using System.Text;
+    using System.Text.Json;
+
+    public static class SecureStorage
+    {
+        private static string Store => Path.Combine(Android.Host.Host.DataFolder, "secure_storage.json");
+
+        private static byte[] DeviceKey()
+        {
+            var path = Path.Combine(Android.Host.Host.DataFolder, "keystore.bin");
+            if (!File.Exists(path))
+            {
+                Directory.CreateDirectory(Android.Host.Host.DataFolder);
+                File.WriteAllBytes(path, RandomNumberGenerator.GetBytes(32));
+            }
+            return File.ReadAllBytes(path);
+        }
+
+        private static Dictionary<string, string> Values() => File.Exists(Store) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(Store)) : new Dictionary<string, string>();
+
+        private static void Save(Dictionary<string, string> values)
+        {
+            Directory.CreateDirectory(Android.Host.Host.DataFolder);
+            File.WriteAllText(Store, JsonSerializer.Serialize(values));
+        }
+
+        public static Task SetAsync(string key, string value)
+        {
+            var nonce = RandomNumberGenerator.GetBytes(12);
+            var plain = Encoding.UTF8.GetBytes(value);
+            var sealedValue = new byte[nonce.Length + 16 + plain.Length];
+            using (var aes = new AesGcm(DeviceKey(), 16))
+                aes.Encrypt(nonce, plain, sealedValue.AsSpan(28), sealedValue.AsSpan(12, 16));
+            nonce.CopyTo(sealedValue, 0);
+            var values = Values();
+            values[key] = Convert.ToBase64String(sealedValue);
+            Save(values);
+            return Task.CompletedTask;
+        }
+
+        public static Task<string> GetAsync(string key)
+        {
+            if (!Values().TryGetValue(key, out var stored)) return Task.FromResult<string>(null);
+            var sealedValue = Convert.FromBase64String(stored);
+            var plain = new byte[sealedValue.Length - 28];
+            using (var aes = new AesGcm(DeviceKey(), 16))
+                aes.Decrypt(sealedValue.AsSpan(0, 12), sealedValue.AsSpan(28), sealedValue.AsSpan(12, 16), plain);
+            return Task.FromResult(Encoding.UTF8.GetString(plain));
+        }
+
+        public static bool Remove(string key)
+        {
+            var values = Values();
+            bool removed = values.Remove(key);
+            Save(values);
+            return removed;
         }
     }
 }

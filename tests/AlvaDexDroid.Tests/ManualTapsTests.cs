@@ -49,6 +49,21 @@ namespace AlvaDexDroid.Tests
         }
 
         [Fact]
+        public void Open_ADownloadedFileThatIsNoPdf_ShowsTheErrorDialog()
+        {
+            using (var app = App.SignedIn("anna.bianchi@example.it", "anna123"))
+            {
+                Directory.CreateDirectory(Path.Combine(app.Folder, "files"));
+                File.WriteAllText(Path.Combine(app.Folder, "files", "motore_diesel.pdf"), "non è un PDF");
+
+                var screen = app.Do("tab 1", "item recyclerManuali 0");
+
+                Assert.Contains("Si è verificato un errore generico.", screen);
+                Assert.Contains("== ManualsActivity ==", screen);
+            }
+        }
+
+        [Fact]
         public async Task Buy_StoreUnpaidTellsTheUser_PaidCompletesAndShowsAcquistato()
         {
             using (var app = App.SignedIn("anna.bianchi@example.it", "anna123"))

@@ -1,3 +1,4 @@
+using System.IO;
 using AlvaDex.Droid.Activities;
 using AlvaDex.Droidusing;
 using AlvaDex.Model;
@@ -29,9 +30,22 @@ namespace AlvaDexDroid.Tests
                 Assert.Contains("Credenziali non valide", screen);
                 Assert.Contains("== LoginActivity ==", screen);
 
-                screen = app.Do("press Ok", "type password mario123", "tap btnLogin");
+                AlvaDex.Config.BASE_URL = portal.Server.BaseUrl + "altrove/";
+                try
+                {
+                    screen = app.Do("press Ok", "type password mario123", "tap btnLogin");
+                }
+                finally
+                {
+                    AlvaDex.Config.BASE_URL = portal.Server.BaseUrl;
+                }
+                Assert.Contains("Impossibile effettuare il login", screen);
+                Assert.DoesNotContain("(disabled)", screen);
+
+                screen = app.Do("press Ok", "tap btnLogin");
                 Assert.Contains("== ManualsActivity ==", screen);
                 Assert.Equal("mario123", SaveManager.LoadPassword(app.Device.Activity));
+                Assert.DoesNotContain(Directory.GetFiles(app.Folder, "*", SearchOption.AllDirectories), file => File.ReadAllText(file).Contains("mario123"));
 
                 app.Restart();
                 Assert.Contains("== ManualsActivity ==", app.Do("screen"));

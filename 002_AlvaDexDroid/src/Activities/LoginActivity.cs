@@ -49,8 +49,8 @@ namespace AlvaDex.Droid.Activities
         }
 
         /// <summary>
-        /// async void so it can be wired to a click handler; every exception is swallowed, so a
-        /// failed call leaves the progress bar visible and both fields disabled.
+        /// async void so it can be wired to a click handler; a failed call (no response or any
+        /// exception) hides the progress bar, unlocks both fields and tells the user.
         /// </summary>
         private async void Login(string username, string password)
         {
@@ -111,10 +111,18 @@ namespace AlvaDex.Droid.Activities
                         Password.Enabled = true;
                     }
                 }
+                else
+                    throw new InvalidOperationException(Res.Message_ImpossibileLogin);
                 progressbar.Visibility = ViewStates.Invisible;
             }
             catch (Exception)
-            { }
+            {
+                progressbar.Visibility = ViewStates.Invisible;
+                Username.Enabled = true; Password.Enabled = true;
+                AndroidFunctions.ShowDialog(this, Res.ErroreTitleMessage, Res.Message_ImpossibileLogin, Res.Button_OK, ""
+                    , (sender, e) =>
+                {; }, null);
+            }
         }
 
         public override void OnBackPressed()

@@ -102,8 +102,8 @@ namespace AlvaDex.Droid.Activities
             pdfImageIndice.Click += (s, e) =>
             {
                 var intent = new Intent(this, typeof(PDFIndexActivity));
-                OverridePendingTransition(Resource.Animation.popup_show_up, Resource.Animation.popup_hide_down);
                 StartActivity(intent);
+                OverridePendingTransition(Resource.Animation.popup_show_up, Resource.Animation.popup_hide_down);
             };
         }
 
@@ -135,8 +135,8 @@ namespace AlvaDex.Droid.Activities
 
                 dialogBookmarkFragment.title.Text = Res.Title_Segnalibri;
                 dialogBookmarkFragment.subTitle.Text = Res.Message_AggiungiSegnalibro;
-                // These handlers are added each time the menu item is tapped, so repeated opens
-                // attach the same action more than once.
+                // These handlers are added each time the menu item is tapped, on the fresh buttons
+                // that each Show makes, so every open carries the action once.
                 dialogBookmarkFragment.add.Click += (e, a) =>
                 {
                     SaveBookmark();
@@ -151,8 +151,8 @@ namespace AlvaDex.Droid.Activities
                 {
                     dialogBookmarkFragment.Dismiss();
                     var intent = new Intent(this, typeof(PDFBookmarkActivity));
-                    OverridePendingTransition(Resource.Animation.popup_show, Resource.Animation.popup_hide);
                     StartActivity(intent);
+                    OverridePendingTransition(Resource.Animation.popup_show, Resource.Animation.popup_hide);
                 };
                 CheckBookmark();
                 return true;
@@ -160,8 +160,8 @@ namespace AlvaDex.Droid.Activities
             else if (item.ItemId == Resource.Id.action_search)
             {
                 var intent = new Intent(this, typeof(PDFSearchActivity));
-                OverridePendingTransition(Resource.Animation.popup_hide_down, Resource.Animation.popup_show_up);
                 StartActivity(intent);
+                OverridePendingTransition(Resource.Animation.popup_hide_down, Resource.Animation.popup_show_up);
                 return true;
             }
             else
@@ -235,6 +235,9 @@ namespace AlvaDex.Droid.Activities
         /// </summary>
         private async void LoadPdf()
         {
+            Android.OS.ParcelFileDescriptor fileDescriptor = null;
+            PdfRenderer renderer = null;
+            PdfRenderer.Page page = null;
             try
             {
                 // Drops the previous bitmap before allocating a new full-size one, to lower memory
@@ -243,13 +246,11 @@ namespace AlvaDex.Droid.Activities
                 mPdfImageView = (ScaleImageView)FindViewById(Resource.Id.pdfimageView);
 
                 Java.IO.File file = new Java.IO.File(GetFilePath());
-                Android.OS.ParcelFileDescriptor fileDescriptor = null;
                 fileDescriptor = Android.OS.ParcelFileDescriptor.Open(file, Android.OS.ParcelFileMode.ReadOnly);
-                PdfRenderer renderer = null;
                 renderer = new PdfRenderer(fileDescriptor);
 
 
-                PdfRenderer.Page page = renderer.OpenPage(0);
+                page = renderer.OpenPage(0);
                 // Scales the page to the screen height; with a 1920 px display and a 792 pt page
                 // the factor is about 2.42.
                 mPdfImageView.factorAdaptDevice = (double)Resources.DisplayMetrics.HeightPixels / (double)page.Height;
@@ -274,12 +275,6 @@ namespace AlvaDex.Droid.Activities
                 }
                 mPdfImageView.SetImageBitmap(bitmap);
 
-                // Page, renderer and descriptor are closed in that order; an exception earlier
-                // skips these closes.
-                if (page != null) page.Close();
-                if (renderer != null) renderer.Close();
-                if (fileDescriptor != null) fileDescriptor.Close();
-                
                 pdfTextSeekBar.Text = string.Format("{0}/{1}", currentPage + 1, AndroidConstants.PdfManager.Manuale.PagesList.Count());
                 seekBar.Progress = currentPage;
 
@@ -301,9 +296,15 @@ namespace AlvaDex.Droid.Activities
             catch (Exception ex)
             {
                 Console.WriteLine("PDFActivity - LoadPdf: " + ex);
+                AndroidFunctions.ShowDialog(this, Res.ErroreTitleMessage, Res.ErroreGenericMesssage, Res.Button_OK, "", (s, e) => { }, null);
             }
             finally
             {
+                // Page, renderer and descriptor are closed in that order, also when the page fails
+                // to load.
+                if (page != null) page.Close();
+                if (renderer != null) renderer.Close();
+                if (fileDescriptor != null) fileDescriptor.Close();
                 // Always dismisses the dialog, including when the page fails to load.
                 progressDialog.Dismiss();
             }
@@ -434,8 +435,8 @@ namespace AlvaDex.Droid.Activities
 
                 var intent = new Intent(this, typeof(PDFImageActivity));
                 intent.PutExtra("numberImage", mPdfImageView.numberImage);
-                OverridePendingTransition(Resource.Animation.popup_hide_down, Resource.Animation.popup_show_up);
                 StartActivity(intent);
+                OverridePendingTransition(Resource.Animation.popup_hide_down, Resource.Animation.popup_show_up);
             };
         }
 

@@ -11,7 +11,7 @@ namespace AlvaDex.Droid.Adapter
         public string SearchItem { get; set; }
         public Activity Activity { get; set; }
 
-        public SectionsPagerAdapter(FragmentManager fm)
+        public SectionsPagerAdapter(Android.Support.V4.App.FragmentManager fm)
         : base(fm)
         { }
         public override int Count

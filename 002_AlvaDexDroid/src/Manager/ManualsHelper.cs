@@ -72,12 +72,13 @@ namespace AlvaDex.Droid.Manager {
 
         public bool DeleteManual(Manuale manuale) {
             // Removal from MyManuals is by reference, so a different instance with the same data
-            // stays. True is returned even when nothing was deleted.
+            // stays. False is returned when nothing was deleted.
             if (PDFManager.RemoveManual(manuale.FileManualeNome)) {
                 MyManuals.Remove(manuale);
+                return true;
             }
 
-            return true;
+            return false;
         }
 
     }

@@ -33,8 +33,9 @@ namespace AlvaDex.Droid.Manager {
             PDFManager result = await Task.Run(async () => {
                 PDFManager pdfManager = new PDFManager(manuale);
                 // A manual restored from JSON skips all processing; page text, single-page files
-                // and the index come from the cache.
-                if (!pdfManager.ManualExists) {
+                // and the index come from the cache. A manual the constructor could not open (null
+                // Manuale) is skipped too.
+                if (!pdfManager.ManualExists && pdfManager.Manuale != null) {
                     //carica dettagli paginaLista
                     await pdfManager.GetStringContentAsync(pdfManager.Document);
                     //crea PDF singole pagine per poter utilizzare la funzione di evidenziazione

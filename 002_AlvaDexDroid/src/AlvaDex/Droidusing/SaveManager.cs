@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Xamarin.Essentials;
 
 namespace AlvaDex.Droidusing
 {
@@ -18,7 +19,10 @@ namespace AlvaDex.Droidusing
 			var prefs = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(a);
 			var prefEditor = prefs.Edit();
 			prefEditor.PutString(USERNAME, u);
-			prefEditor.PutString(PASSWORD, p);
+			// The password is kept only in the Keystore-backed secure storage; a plain copy left by
+			// an earlier version is cleared.
+			prefEditor.PutString(PASSWORD, null);
+			if (string.IsNullOrEmpty(p)) SecureStorage.Remove(PASSWORD); else SecureStorage.SetAsync(PASSWORD, p).Wait();
 			prefEditor.Commit();
 		}
 
@@ -31,8 +35,7 @@ namespace AlvaDex.Droidusing
 
 		public static string LoadPassword(Activity a)
 		{
-			var prefs = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(a);
-			return prefs.GetString(PASSWORD, "");
+			return SecureStorage.GetAsync(PASSWORD).Result ?? "";
 		}
 
 		public static void SaveBookmark(Activity a, BookMark bookmark)
