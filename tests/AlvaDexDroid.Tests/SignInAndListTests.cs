@@ -1,6 +1,6 @@
 using System.IO;
 using AlvaDex.Droid.Activities;
-using AlvaDex.Droidusing;
+using AlvaDex.Droid;
 using AlvaDex.Model;
 using Xunit;
 

@@ -6,7 +6,6 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using AlvaDex.Droid.Utility;
-using AlvaDex.Droidusing;
 using AlvaDex.Servizi;
 
 namespace AlvaDex.Droid.Activities

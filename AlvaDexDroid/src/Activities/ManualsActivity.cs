@@ -13,7 +13,6 @@ using Android.Widget;
 
 using AlvaDex.Droid.Fragment;
 using AlvaDex.Droid.Utility;
-using AlvaDex.Droidusing;
 using Plugin.InAppBilling;
 using System;
 

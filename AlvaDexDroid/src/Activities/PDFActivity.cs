@@ -18,7 +18,6 @@ using Android.Widget;
 using AlvaDex.Droid.Fragment;
 using AlvaDex.Droid.Manager;
 using AlvaDex.Droid.Utility;
-using AlvaDex.Droidusing;
 
 using Xfinium.Pdf;
 using Xfinium.Pdf.Content;

@@ -4,7 +4,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using AlvaDex.Droid.Utility;
-using AlvaDex.Droidusing;
 
 namespace AlvaDex.Droid.Activities
 {

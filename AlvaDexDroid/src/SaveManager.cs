@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Content;
-using AlvaDex.Droid;
 using AlvaDex.Model;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,7 @@ using System.Linq;
 using System.Text;
 using Xamarin.Essentials;
 
-namespace AlvaDex.Droidusing
+namespace AlvaDex.Droid
 {
 	public static class SaveManager
 	{
