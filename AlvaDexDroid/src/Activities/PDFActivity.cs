@@ -82,8 +82,8 @@ namespace AlvaDex.Droid.Activities
             progressDialog.SetCanceledOnTouchOutside(false);
 
             toolbar.Visibility = ViewStates.Visible;
-            var i = Intent.GetStringExtra("NomeManuale");
-            toolbar.Title = !string.IsNullOrEmpty(i) ? i : "Senza titolo";
+            var nomeManuale = Intent.GetStringExtra("NomeManuale");
+            toolbar.Title = !string.IsNullOrEmpty(nomeManuale) ? nomeManuale : "Senza titolo";
 
             dialogSearchFragment = new DialogSearchFragment(this);
             dialogBookmarkFragment = DialogBookmarkFragment.NewInstance(this);
@@ -252,7 +252,7 @@ namespace AlvaDex.Droid.Activities
                 page = renderer.OpenPage(0);
                 // Scales the page to the screen height; with a 1920 px display and a 792 pt page
                 // the factor is about 2.42.
-                mPdfImageView.factorAdaptDevice = (double)Resources.DisplayMetrics.HeightPixels / (double)page.Height;
+                mPdfImageView.factorAdaptDevice = (double)Resources.DisplayMetrics.HeightPixels / page.Height;
 
                 // Bitmap size is page size times zoom times the device factor; the same product
                 // maps highlight rectangles below so they line up.
@@ -283,12 +283,11 @@ namespace AlvaDex.Droid.Activities
                 {
                     // Image corner points let the view detect taps on embedded images; on failure
                     // an empty list disables image taps.
-                    var listaCounter = await GetImagesCount();
-                    mPdfImageView.listPdfPoints = listaCounter;
+                    mPdfImageView.listPdfPoints = await GetImageCorners();
                 }
                 catch (Exception ex)
                 {
-                    Console.WriteLine("PDFActivity - LoadPdf(GetImagesCount) " + ex);
+                    Console.WriteLine("PDFActivity - LoadPdf(GetImageCorners) " + ex);
                     mPdfImageView.listPdfPoints = new List<PdfPoint[]>();
                 }
             }
@@ -332,8 +331,7 @@ namespace AlvaDex.Droid.Activities
             SaveManager.SaveBookLastPage(this, AndroidConstants.PdfManager.Manuale.id, currentPage);
             var bookname = AndroidConstants.PdfManager.Manuale.FileManualeNome;
             // Path is Documents/<name>/<name><page>.pdf, e.g. page 3 of "abc" is abc/abc3.pdf.
-            string filePath = System.IO.Path.Combine(System.IO.Path.Combine(PDFManager.GetDocumentsDirectory(), bookname), bookname + currentPage.ToString() + ".pdf");
-            return filePath;
+            return System.IO.Path.Combine(System.IO.Path.Combine(PDFManager.GetDocumentsDirectory(), bookname), bookname + currentPage.ToString() + ".pdf");
         }
 
         private void SetHighlightText()
@@ -342,14 +340,14 @@ namespace AlvaDex.Droid.Activities
             paint.Color = AndroidConstants.yellow;
         }
 
-        private async Task<List<PdfPoint[]>> GetImagesCount()
+        private async Task<List<PdfPoint[]>> GetImageCorners()
         {
             List<PdfPoint[]> listListPdfPoint = new List<PdfPoint[]>();
-            var listaImball = await AndroidConstants.PdfManager.GetPdfVisualCollection(GetFilePath(), false);
+            var visualCollection = await AndroidConstants.PdfManager.GetPdfVisualCollection(GetFilePath(), false);
             // Checking the first element avoids iterating a collection whose first entry is null.
-            if (listaImball != null && listaImball[0] != null)
+            if (visualCollection != null && visualCollection[0] != null)
             {
-                foreach (var i in listaImball)
+                foreach (var i in visualCollection)
                 {
                     listListPdfPoint.Add(i.ImageCorners);
                 }
@@ -390,8 +388,7 @@ namespace AlvaDex.Droid.Activities
                 var x4 = points[3].X;
                 var y4 = points[3].Y;
 
-                Rect rect = new Rect((int)(x1 * mPdfImageView.factorZoom * mPdfImageView.factorAdaptDevice), (int)(y3 * mPdfImageView.factorZoom * mPdfImageView.factorAdaptDevice), (int)(x2 * mPdfImageView.factorZoom * mPdfImageView.factorAdaptDevice), (int)(y1 * mPdfImageView.factorZoom * mPdfImageView.factorAdaptDevice));
-                return rect;
+                return new Rect((int)(x1 * mPdfImageView.factorZoom * mPdfImageView.factorAdaptDevice), (int)(y3 * mPdfImageView.factorZoom * mPdfImageView.factorAdaptDevice), (int)(x2 * mPdfImageView.factorZoom * mPdfImageView.factorAdaptDevice), (int)(y1 * mPdfImageView.factorZoom * mPdfImageView.factorAdaptDevice));
             }
             catch (Exception ex)
             {
