@@ -30,7 +30,7 @@ namespace AlvaDex.Droid.Manager {
         public static async Task<PDFManager> Create(Manuale manuale) {
             // The constructor does file I/O and PDF parsing, so construction and first-time
             // processing run off the calling thread.
-            PDFManager result = await Task.Run(async () => {
+            return await Task.Run(async () => {
                 PDFManager pdfManager = new PDFManager(manuale);
                 // A manual restored from JSON skips all processing; page text, single-page files
                 // and the index come from the cache. A manual the constructor could not open (null
@@ -52,8 +52,6 @@ namespace AlvaDex.Droid.Manager {
                 // with a null Manuale.
                 return pdfManager;
             });
-
-            return result;
         }
 
         /// <summary>
@@ -132,8 +130,7 @@ namespace AlvaDex.Droid.Manager {
         /// plus page number, for example "abc" and page 3 gives "abc3.pdf".
         /// </summary>
         public static string GetPDFPath(string directory, string filename) {
-            string path = Path.Combine(directory, filename + ".pdf");
-            return path;
+            return Path.Combine(directory, filename + ".pdf");
         }
 
         /// <summary>
@@ -152,8 +149,6 @@ namespace AlvaDex.Droid.Manager {
                 // Failures are logged and not reported, so callers cannot tell whether the file
                 // was written.
                 File.WriteAllBytes(path, bytes);
-
-                var exist = File.Exists(path);
             }
             catch (Exception ex) {
                 Logger.Log("Pdf Manager - SavePDF", ex);
@@ -281,7 +276,6 @@ namespace AlvaDex.Droid.Manager {
         /// <returns></returns>
         public string ExtractTextFromPage(int page) {
             try {
-                string res = "";
                 // Page is a zero-based index into PagesList. When the text list is missing or its
                 // length differs from NumeroPagine, an empty string is returned. An index equal to
                 // Count passes this check and throws, giving "".
@@ -289,7 +283,7 @@ namespace AlvaDex.Droid.Manager {
                     return Manuale.PagesList[page].Text;
                 }
 
-                return res;
+                return "";
             }
             catch (Exception ex) {
                 Logger.Log("ExtractTextFromPage", ex);
@@ -337,17 +331,14 @@ namespace AlvaDex.Droid.Manager {
         /// <returns></returns>
         public async Task<PdfVisualImageCollection> GetPdfVisualCollection(string filePath, bool withData = false) {
             try {
-                var res = await Task.Run(() => {
+                return await Task.Run(() => {
                     var document = new PdfFixedDocument(filePath);
                     // Only the first page is read, which is intended for the single-page files.
                     PdfContentExtractor contentExtractor = new PdfContentExtractor(document.Pages[0]);
                     // withData true is needed for the images to carry data that Save can write;
                     // the listing-only call can pass false.
-                    PdfVisualImageCollection visualCollection = contentExtractor.ExtractImages(withData);
-                    return visualCollection;
+                    return contentExtractor.ExtractImages(withData);
                 });
-
-                return res;
             }
             catch (Exception ex) {
                 Logger.Log(ex.Message);
@@ -362,7 +353,7 @@ namespace AlvaDex.Droid.Manager {
         /// <param name="nImage">Index of image</param>
         /// <returns></returns>
         public async Task<Bitmap> GetPdfVisualSingleImage(string filePath, int nImage) {
-            var bitmap = await Task.Run(async () => {
+            return await Task.Run(async () => {
                 try {
                     // A failure in GetPdfVisualCollection yields null, which throws here and is
                     // caught, so null is returned.
@@ -375,16 +366,13 @@ namespace AlvaDex.Droid.Manager {
 
                     //converiamo il memoryStream in array di byte e facciamo il Decode in bitmap
                     var bitmapData = memoryStream.ToArray();
-                    var image = BitmapFactory.DecodeByteArray(bitmapData, 0, bitmapData.Length);
-                    return image;
+                    return BitmapFactory.DecodeByteArray(bitmapData, 0, bitmapData.Length);
                 }
                 catch (Exception ex) {
                     Logger.Log(ex.Message);
                     return null;
                 }
             });
-
-            return bitmap;
         }
 
         /// <summary>
@@ -393,7 +381,7 @@ namespace AlvaDex.Droid.Manager {
         /// <param name="filePath"></param>
         /// <returns></returns>
         public async Task<List<Bitmap>> GetPdfVisualImage(string filePath) {
-            var bitmap = await Task.Run(async () => {
+            return await Task.Run(async () => {
                 try {
                     var res = new List<Bitmap>();
 
@@ -418,8 +406,6 @@ namespace AlvaDex.Droid.Manager {
                     return new List<Bitmap>();
                 }
             });
-
-            return bitmap;
         }
 
         /// <summary>
