@@ -57,8 +57,7 @@ namespace AlvaDex.Droid
             var vh = holder as PDFIndexItemAdapterHolder;
             var item = AndroidConstants.PdfManager.Manuale.IndiceManualeLista[position];
 
-            // ToString allows Nome to be a non-string value; a null Nome throws here.
-            vh.Chapter.Text = item.Nome.ToString();
+            vh.Chapter.Text = item.Nome;
             vh.Description.Text = item.Descrizione;
             // The page number is shown as stored, unlike bookmarks which add one.
             vh.Page.Text = Res.Label_Pagina + " " + item.NumeroPagina;

@@ -13,15 +13,15 @@ namespace AlvaDex.Droid
 	{
 		const string USERNAME = "username", PASSWORD = "password", BOOKMARKS = "BOOKMARKS", BOOKS_LAST_PAGE = "BOOKS_LAST_PAGE";
 
-		public static void SaveUsernameAndPassword(Activity a, string u, string p)
+		public static void SaveUsernameAndPassword(Activity a, string username, string password)
 		{
 			var prefs = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(a);
 			var prefEditor = prefs.Edit();
-			prefEditor.PutString(USERNAME, u);
+			prefEditor.PutString(USERNAME, username);
 			// The password is kept only in the Keystore-backed secure storage; a plain copy left by
 			// an earlier version is cleared.
 			prefEditor.PutString(PASSWORD, null);
-			if (string.IsNullOrEmpty(p)) SecureStorage.Remove(PASSWORD); else SecureStorage.SetAsync(PASSWORD, p).Wait();
+			if (string.IsNullOrEmpty(password)) SecureStorage.Remove(PASSWORD); else SecureStorage.SetAsync(PASSWORD, password).Wait();
 			prefEditor.Commit();
 		}
 
@@ -117,10 +117,7 @@ namespace AlvaDex.Droid
 				{
 					bookmarks = BookMark.FromJson(s);
 				}
-				List<BookMark> tmp = new List<BookMark>();
-				tmp = bookmarks.OrderBy(o => o.Page).ToList();
-				bookmarks = tmp;
-				return bookmarks;
+				return bookmarks.OrderBy(o => o.Page).ToList();
 			}
 			catch (Exception ex)
 			{
@@ -158,11 +155,9 @@ namespace AlvaDex.Droid
 
 				bookmarks.Add(bookmark);
 
-				var tmp = BookMark.ToJson(bookmarks);
-
 				var prefs = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(a);
 				var prefEditor = prefs.Edit();
-				prefEditor.PutString(BOOKS_LAST_PAGE, tmp);
+				prefEditor.PutString(BOOKS_LAST_PAGE, BookMark.ToJson(bookmarks));
 				prefEditor.Commit();
 			}
 			catch (Exception ex)

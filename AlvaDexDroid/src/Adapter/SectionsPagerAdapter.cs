@@ -28,10 +28,10 @@ namespace AlvaDex.Droid.Adapter
         /// </summary>
         public override int GetItemPosition(Java.Lang.Object @object)
         {
-            if (@object is AlvaDex.Droid.Fragment.ManualsFragment)
+            if (@object is AlvaDex.Droid.Fragment.ManualsFragment fragment)
             {
-                (@object as AlvaDex.Droid.Fragment.ManualsFragment).SearchItem = SearchItem;
-                (@object as AlvaDex.Droid.Fragment.ManualsFragment).OnDataUpdated();
+                fragment.SearchItem = SearchItem;
+                fragment.OnDataUpdated();
             }
             return base.GetItemPosition(@object);
         }
@@ -46,8 +46,8 @@ namespace AlvaDex.Droid.Adapter
         {
             switch (position)
             {
-                case 0: return new Java.Lang.String("Manuali Contoso");
-                case 1: return new Java.Lang.String("Shop");
+                case Constants.MIEI: return new Java.Lang.String("Manuali Contoso");
+                case Constants.TUTTI: return new Java.Lang.String("Shop");
                 default: return null;
             }
         }

@@ -15,10 +15,8 @@ namespace AlvaDex.Droid.Manager {
         public static ManualsHelper Instance() {
             if (_Instance == null) {
                 _Instance = new ManualsHelper();
-                // Instance() returns _Instance here because it was just set, so this initialises
-                // the same object.
-                Instance().AllManuals = new List<Manuale>();
-                Instance().MyManuals = new List<Manuale>();
+                _Instance.AllManuals = new List<Manuale>();
+                _Instance.MyManuals = new List<Manuale>();
             }
             return _Instance;
         }
@@ -27,8 +25,7 @@ namespace AlvaDex.Droid.Manager {
         public List<Manuale> Shop;
 
         public async Task<Response<List<Manuale>>> getAllManuals() {
-            var res = await Servizi.Manuali_Services.Instance().GetManualiAsync();
-            return res;
+            return await Servizi.Manuali_Services.Instance().GetManualiAsync();
         }
 
         public List<Manuale> getShop() {
