@@ -21,8 +21,7 @@ namespace AlvaDex
         /// </summary>
         public void SearchInPage(List<Word> words, string text)
         {
-            MatchCollection mc;
-            mc = Regex.Matches(this.Text.ToLower(), Regex.Escape(text.ToLower()));
+            MatchCollection mc = Regex.Matches(this.Text.ToLower(), Regex.Escape(text.ToLower()));
 
             // The stored text runs from the first match to the end of the page, so it can be long.
             if (mc.Count > 0)
