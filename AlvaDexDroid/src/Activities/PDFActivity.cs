@@ -141,7 +141,7 @@ namespace AlvaDex.Droid.Activities
                     SaveBookmark();
                     dialogBookmarkFragment.Dismiss();
                 };
-                dialogBookmarkFragment.dell.Click += (e, a) =>
+                dialogBookmarkFragment.remove.Click += (e, a) =>
                 {
                     RemoveBookmark();
                     dialogBookmarkFragment.Dismiss();
@@ -181,7 +181,7 @@ namespace AlvaDex.Droid.Activities
                 // Default state is "not bookmarked"; the dialog's views may not exist yet, so
                 // failures are only logged.
                 dialogBookmarkFragment.add.Visibility = ViewStates.Visible;
-                dialogBookmarkFragment.dell.Visibility = ViewStates.Gone;
+                dialogBookmarkFragment.remove.Visibility = ViewStates.Gone;
             }
             catch (Exception ex)
             {
@@ -196,7 +196,7 @@ namespace AlvaDex.Droid.Activities
                     try
                     {
                         dialogBookmarkFragment.add.Visibility = ViewStates.Gone;
-                        dialogBookmarkFragment.dell.Visibility = ViewStates.Visible;
+                        dialogBookmarkFragment.remove.Visibility = ViewStates.Visible;
                     }
                     catch (Exception ex)
                     {

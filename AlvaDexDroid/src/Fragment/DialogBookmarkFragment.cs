@@ -15,7 +15,7 @@ namespace AlvaDex.Droid.Fragment
         public TextView title;
         public TextView subTitle;
         public Button add;
-        public Button dell;
+        public Button remove;
         public Button show;
 
         public static DialogBookmarkFragment NewInstance(Activity activity)
@@ -30,10 +30,10 @@ namespace AlvaDex.Droid.Fragment
             title = dialog.FindViewById<TextView>(Resource.Id.dialogTitle);
             subTitle = dialog.FindViewById<TextView>(Resource.Id.dialogSubTitle);
             add = dialog.FindViewById<Button>(Resource.Id.btnAddBookmark);
-            dell = dialog.FindViewById<Button>(Resource.Id.btnRemoveBookmark);
+            remove = dialog.FindViewById<Button>(Resource.Id.btnRemoveBookmark);
             show = dialog.FindViewById<Button>(Resource.Id.btnShowBookmarks);
             add.Text = Res.Button_AggiungiSegnalibro;
-            dell.Text = Res.Button_RimuoviSegnalibro;
+            remove.Text = Res.Button_RimuoviSegnalibro;
             show.Text = Res.Button_VisualizzaSegnalibri;
             dialog.Show();
         }
