@@ -220,10 +220,6 @@ namespace AlvaDex
                                 // totalRead*100 is used, capped before the cast, so the bar sits at 100
                                 // after the first chunk. Example: 51200 of 204800 bytes gives 25.
                                 Manuali_Services.Instance().percentuale_avanzamento_download = (int)Math.Min((totalbytes == 0 ? totalRead : (decimal)totalRead / totalbytes) * 100, 100);
-                                if (Manuali_Services.Instance().percentuale_avanzamento_download > 100)
-                                {
-                                    Manuali_Services.Instance().percentuale_avanzamento_download = 100;
-                                }
                             }
                         }
                         while (isMoreToRead); //Progress to next stream
