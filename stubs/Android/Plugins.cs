@@ -187,6 +187,8 @@ namespace Xamarin.Essentials
 
     public static class SecureStorage
     {
+        private const int NonceSize = 12, TagSize = 16;
+
         private static string Store => Path.Combine(Android.Host.Host.DataFolder, "secure_storage.json");
 
         private static byte[] DeviceKey()
@@ -210,11 +212,11 @@ namespace Xamarin.Essentials
 
         public static Task SetAsync(string key, string value)
         {
-            var nonce = RandomNumberGenerator.GetBytes(12);
+            var nonce = RandomNumberGenerator.GetBytes(NonceSize);
             var plain = Encoding.UTF8.GetBytes(value);
-            var sealedValue = new byte[nonce.Length + 16 + plain.Length];
-            using (var aes = new AesGcm(DeviceKey(), 16))
-                aes.Encrypt(nonce, plain, sealedValue.AsSpan(28), sealedValue.AsSpan(12, 16));
+            var sealedValue = new byte[NonceSize + TagSize + plain.Length];
+            using (var aes = new AesGcm(DeviceKey(), TagSize))
+                aes.Encrypt(nonce, plain, sealedValue.AsSpan(NonceSize + TagSize), sealedValue.AsSpan(NonceSize, TagSize));
             nonce.CopyTo(sealedValue, 0);
             var values = Values();
             values[key] = Convert.ToBase64String(sealedValue);
@@ -226,9 +228,9 @@ namespace Xamarin.Essentials
         {
             if (!Values().TryGetValue(key, out var stored)) return Task.FromResult<string>(null);
             var sealedValue = Convert.FromBase64String(stored);
-            var plain = new byte[sealedValue.Length - 28];
-            using (var aes = new AesGcm(DeviceKey(), 16))
-                aes.Decrypt(sealedValue.AsSpan(0, 12), sealedValue.AsSpan(28), sealedValue.AsSpan(12, 16), plain);
+            var plain = new byte[sealedValue.Length - NonceSize - TagSize];
+            using (var aes = new AesGcm(DeviceKey(), TagSize))
+                aes.Decrypt(sealedValue.AsSpan(0, NonceSize), sealedValue.AsSpan(NonceSize + TagSize), sealedValue.AsSpan(NonceSize, TagSize), plain);
             return Task.FromResult(Encoding.UTF8.GetString(plain));
         }
 
