@@ -107,7 +107,7 @@ namespace AlvaDexDroid.Tests
         {
             using (var app = WithDownloadedManual())
             {
-                var corners = PDFManager.GetHiglight("motore_diesel", 1, "MOTORE");
+                var corners = PDFManager.GetHighlight("motore_diesel", 1, "MOTORE");
 
                 var word = Assert.Single(corners);
                 // Bottom-left, bottom-right, top-right, top-left, with y measured from the page top.
@@ -115,7 +115,7 @@ namespace AlvaDexDroid.Tests
                 Assert.Equal(word[0].Y, word[1].Y, 3);
                 Assert.True(word[2].Y < word[0].Y);
                 Assert.InRange(word[2].Y, 842 - 756 - 14, 842 - 756);
-                Assert.Empty(PDFManager.GetHiglight("motore_diesel", 0, "filtro"));
+                Assert.Empty(PDFManager.GetHighlight("motore_diesel", 0, "filtro"));
             }
         }
     }

@@ -81,7 +81,7 @@ namespace AlvaDexDroid.Tests
 
                 var page = (ScaleImageView)app.Device.Find("pdfimageView");
                 double factor = page.factorZoom * page.factorAdaptDevice;
-                var word = PDFManager.GetHiglight("motore_diesel", 3, "MOTORE").Single();
+                var word = PDFManager.GetHighlight("motore_diesel", 3, "MOTORE").Single();
                 int x = (int)((word[0].X + word[1].X) / 2 * factor), y = (int)((word[0].Y + word[2].Y) / 2 * factor);
                 var highlighted = new Android.Graphics.Color(page.ImageBitmap.GetPixel(x, y));
                 Assert.Equal((255, 255), (highlighted.R, highlighted.G));

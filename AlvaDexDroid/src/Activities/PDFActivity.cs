@@ -362,7 +362,7 @@ namespace AlvaDex.Droid.Activities
             {
                 // With no active search string nothing is highlighted.
                 if (string.IsNullOrEmpty(Constants.SearchString)) return new List<PdfPoint[]>();
-                return PDFManager.GetHiglight(AndroidConstants.PdfManager.Manuale.FileManualeNome, currentPage, Constants.SearchString);
+                return PDFManager.GetHighlight(AndroidConstants.PdfManager.Manuale.FileManualeNome, currentPage, Constants.SearchString);
             }
             catch (Exception ex)
             {

@@ -415,7 +415,7 @@ namespace AlvaDex.Droid.Manager {
         /// <param name="page"></param>
         /// <param name="searchText"></param>
         /// <returns></returns>
-        public static List<PdfPoint[]> GetHiglight(string filename, int page, string searchText) {
+        public static List<PdfPoint[]> GetHighlight(string filename, int page, string searchText) {
             var listCorner = new List<PdfPoint[]>();
 
             // Page is the same zero-based index used when splitting, so it must match the file
@@ -436,7 +436,7 @@ namespace AlvaDex.Droid.Manager {
             return listCorner;
         }
 
-        public static void SetHiglight(string filename, int page, string searchText) {
+        public static void SetHighlight(string filename, int page, string searchText) {
             var path = GetPDFPath(Path.Combine(GetDocumentsDirectory(), filename), filename + page.ToString());
             // The stream is closed before saving, after the document has been loaded from it.
             FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
