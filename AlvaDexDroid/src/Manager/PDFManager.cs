@@ -425,9 +425,9 @@ namespace AlvaDex.Droid.Manager {
             PdfContentExtractor contentExtractor = new PdfContentExtractor(Document.Pages[0]);
             // Results are in PDF page coordinates; callers must map them to screen space
             // themselves.
-            PdfTextSearchResultCollection textExtractor = contentExtractor.SearchText(searchText, PdfTextSearchOptions.None);
-            for (int i = 0; i < textExtractor.Count; i++) {
-                PdfTextFragmentCollection fragments = textExtractor[i].TextFragments;
+            PdfTextSearchResultCollection searchResults = contentExtractor.SearchText(searchText, PdfTextSearchOptions.None);
+            for (int i = 0; i < searchResults.Count; i++) {
+                PdfTextFragmentCollection fragments = searchResults[i].TextFragments;
                 for (int k = 0; k < fragments.Count; k++) {
                     listCorner.Add(fragments[k].FragmentCorners);
                 }
@@ -444,12 +444,12 @@ namespace AlvaDex.Droid.Manager {
             //create and open the input document and check if document is not password-protected
             PdfFixedDocument Document = new PdfFixedDocument(stream);
             PdfContentExtractor contentExtractor = new PdfContentExtractor(Document.Pages[0]);
-            PdfTextSearchResultCollection textExtractor = contentExtractor.SearchText(searchText, PdfTextSearchOptions.None);
+            PdfTextSearchResultCollection searchResults = contentExtractor.SearchText(searchText, PdfTextSearchOptions.None);
 
             PdfPen pen = new PdfPen(PdfRgbColor.OrangeRed, 1);
 
-            for (int i = 0; i < textExtractor.Count; i++) {
-                PdfTextFragmentCollection fragments = textExtractor[i].TextFragments;
+            for (int i = 0; i < searchResults.Count; i++) {
+                PdfTextFragmentCollection fragments = searchResults[i].TextFragments;
                 for (int k = 0; k < fragments.Count; k++) {
                     PdfPath pdfPath = new PdfPath();
                     // Each fragment has four corners, drawn in order as a closed outline rather
