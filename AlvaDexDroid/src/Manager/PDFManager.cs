@@ -119,9 +119,7 @@ namespace AlvaDex.Droid.Manager {
         /// <returns></returns>
         public static string GetDocumentsDirectory() {
             // The manuals live under ApplicationData, not a shared documents folder.
-            var documentsPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
-            var arr = Directory.GetFiles(documentsPath);
-            return documentsPath;
+            return System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
         }
 
 
